@@ -1,0 +1,22 @@
+namespace ZLinq.Simd;
+
+public static class VectorComparer
+{
+    public static GreaterThan<T> GreaterThan<T>(T right)
+    {
+        return new(right);
+    }
+}
+
+public struct GreaterThan<T>(T right) : IVectorComparer<T>
+{
+    private T t = right;
+
+    /// <summary>
+    /// Rebuilt on each read, broadcasting the stored value into every lane so a whole vector of
+    /// elements is compared against it at once.
+    /// </summary>
+    public System.Numerics.Vector<T> VectorRight => new(t);
+    public CompareKind Kind => CompareKind.GreaterThan;
+    public T Right => t;
+}
