@@ -56,13 +56,13 @@ namespace System.Runtime.CompilerServices
         /// </summary>
         [Token(Token = "0x6000002")]
         [Address(RVA = "0x4531600", Offset = "0x4530200", Length = "0x408")]
-        public NullableAttribute(byte e)
+        public NullableAttribute(byte flag)
         {
         }
 
         [Token(Token = "0x6000003")]
         [Address(RVA = "0x583D50", Offset = "0x582950", Length = "0x31")]
-        public NullableAttribute(byte[] e)
+        public NullableAttribute(byte[] flags)
         {
         }
     }
@@ -73,7 +73,7 @@ namespace System.Runtime.CompilerServices
     {
         [Token(Token = "0x6000004")]
         [Address(RVA = "0x2FBC280", Offset = "0x2FBAE80", Length = "0x26")]
-        public NullableContextAttribute(byte e)
+        public NullableContextAttribute(byte flag)
         {
         }
     }
@@ -103,7 +103,7 @@ namespace System.Runtime.CompilerServices
     {
         [Token(Token = "0x6000006")]
         [Address(RVA = "0x60E3A0", Offset = "0x60CFA0", Length = "0x24")]
-        public RefSafetyRulesAttribute(int e)
+        public RefSafetyRulesAttribute(int version)
         {
         }
     }
