@@ -10,13 +10,13 @@ public static class VectorComparer
 
 public struct GreaterThan<T>(T right) : IVectorComparer<T>
 {
-    private T t = right;
+    private T right = right;
 
     /// <summary>
     /// Rebuilt on each read, broadcasting the stored value into every lane so a whole vector of
     /// elements is compared against it at once.
     /// </summary>
-    public System.Numerics.Vector<T> VectorRight => new(t);
+    public System.Numerics.Vector<T> VectorRight => new(right);
     public CompareKind Kind => CompareKind.GreaterThan;
-    public T Right => t;
+    public T Right => right;
 }
